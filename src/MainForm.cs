@@ -27,22 +27,22 @@ namespace Sprachausgabe
         /// <summary>
         /// This is the default data directory.
         /// </summary>
-        private static string StartupPath = Application.LocalUserAppDataPath.Replace("\\" + Application.ProductVersion, "");
+        private static string StartupPath = Application.LocalUserAppDataPath.Replace(Path.DirectorySeparatorChar + Application.ProductVersion, "");
 
         /// <summary>
         /// This is the directory, where the source files are stored.
         /// </summary>
-        private String SourcePath = StartupPath + "\\Source\\";
+        private String SourcePath = Path.Combine(StartupPath, "Source") + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// This is the directory, where the selected files are stored.
         /// </summary>
-        private String SelectedPath = StartupPath + "\\Selected\\";
+        private String SelectedPath = Path.Combine(StartupPath, "Selected") + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// This is the directory, where the temporary playback files are stored.
         /// </summary>
-        private String TempPath = StartupPath + "\\Temp\\";
+        private String TempPath = Path.Combine(StartupPath, "Temp") + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// This is the file name of the configuration file.
@@ -671,7 +671,7 @@ namespace Sprachausgabe
                         {
                             if (fileName.Substring(fileName.Length - 4).ToLower() == ".mp3")
                             {
-                                int last = fileName.LastIndexOf("\\");
+                                int last = fileName.LastIndexOf(Path.DirectorySeparatorChar);
                                 String dirName = fileName.Substring(0, last);
                                 String flName = fileName.Substring(last + 1);
                                 SourceArray.Add(new ListItem(dirName, flName));

@@ -34,7 +34,7 @@ namespace Sprachausgabe
             get
             {
                 string PathLast = m_Path;
-                if (PathLast.Length > 0 && PathLast[PathLast.Length - 1] != '\\') PathLast += "\\";
+                if (PathLast.Length > 0 && PathLast[PathLast.Length - 1] != System.IO.Path.DirectorySeparatorChar) PathLast += System.IO.Path.DirectorySeparatorChar;
 
                 return PathLast + m_FileName;
             }
