@@ -580,6 +580,7 @@ namespace Sprachausgabe
                             btnSaveTo.Text = Labels.btnSaveToText;
                             ShowStatus("");
                         }
+                        IsCopying = false;
                     }
                     else
                     {
