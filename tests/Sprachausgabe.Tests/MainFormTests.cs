@@ -68,7 +68,7 @@ namespace Sprachausgabe.Tests
         /// <summary>
         /// This function creates the main form, puts the given files into its Source folder, and shows it (its Load runs).
         /// </summary>
-        private MainForm Start(params string[] sourceFiles)
+        private void Start(params string[] sourceFiles)
         {
             form = new MainForm();
             Directory.CreateDirectory(Get<string>("SourcePath"));
@@ -77,7 +77,6 @@ namespace Sprachausgabe.Tests
                 File.WriteAllText(Get<string>("SourcePath") + name, name);
             }
             form.Show();
-            return form;
         }
 
         /// <summary>
@@ -115,7 +114,6 @@ namespace Sprachausgabe.Tests
             }
             return null;
         }
-
 
         /// <summary>
         /// This procedure clicks the button of the main form with the given field name.
