@@ -88,7 +88,7 @@ namespace Sprachausgabe.Tests
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is MainForm) && f.Visible);
-                Button answer = dialog == null ? null : Find<Button>(dialog, b => b.Text.Replace("&", "") == button);
+                Button answer = dialog == null ? null : FindButton(dialog, button);
                 if (answer != null)
                 {
                     timer.Stop();
@@ -100,13 +100,13 @@ namespace Sprachausgabe.Tests
         }
 
         /// <summary>
-        /// This function finds the first control of the given type below parent that matches.
+        /// This function finds the button with the given text below parent.
         /// </summary>
-        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        private static Button FindButton(Control parent, string text)
         {
             foreach (Control c in parent.Controls)
             {
-                T found = (c as T != null && match((T)c)) ? (T)c : Find(c, match);
+                Button found = (c is Button && c.Text.Replace("&", "") == text) ? (Button)c : FindButton(c, text);
                 if (found != null)
                 {
                     return found;
@@ -183,6 +183,7 @@ namespace Sprachausgabe.Tests
         /// </summary>
         [DllImport("libc")]
         private static extern int close(int fd);
+
         #endregion
 
         #region public: Tests
