@@ -881,12 +881,12 @@ namespace Sprachausgabe
         /// </summary>
         private void OnSelectionChanged(object sender, EventArgs e)
         {
-            if (sender == (Object)cbSpecialMode)
+            if (sender == (Object)cbSpecialMode && rbSpecialModes.Checked)
             {
                 // Fill the selected items list
                 FillSelectedListBox(1, cbSpecialMode.SelectedIndex);
             }
-            else if (sender == (Object)cbGong)
+            else if (sender == (Object)cbGong && rbGongs.Checked)
             {
                 FillSelectedListBox(2, cbGong.SelectedIndex);
             }

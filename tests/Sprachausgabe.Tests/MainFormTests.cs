@@ -205,13 +205,15 @@ namespace Sprachausgabe.Tests
 
 
         /// <summary>
-        /// Switch language: Deutsch gives the German control texts, special text names and gong names.
+        /// Switch language: Deutsch gives the German control texts, special text names and gong names; the floor's files stay shown.
         /// </summary>
         [Fact]
         public void DeutschGivesGermanTexts()
         {
-            Start();
+            Start("a.mp3");
+            Pick("a.mp3");
             Get<ComboBox>("cbLanguages").SelectedIndex = 1;
+            Assert.Equal(new[] { "a.mp3" }, Selected());
 
             Assert.Equal("Generiere Dateien", Get<Button>("btnSave").Text);
             Assert.Equal("Sprachen", Get<Label>("lbLanguage").Text);
@@ -339,16 +341,18 @@ namespace Sprachausgabe.Tests
         }
 
         /// <summary>
-        /// Activation: not LiSA gives the special texts T1..T6; start with 0 / 1 is enabled only for Gray and Binary.
+        /// Activation: not LiSA gives the special texts T1..T6, the floor's files stay shown; start with 0 / 1 is enabled only for Gray and Binary.
         /// </summary>
         [Fact]
         public void ActivationTypeSetsSpecialTextsAndStartWith()
         {
-            Start();
+            Start("a.mp3");
+            Pick("a.mp3");
             ComboBox special = Get<ComboBox>("cbSpecialMode");
             GroupBox startsWith = Get<GroupBox>("gbStartsWith");
 
             Get<RadioButton>("rbLinear").PerformClick();
+            Assert.Equal(new[] { "a.mp3" }, Selected());
             Assert.Equal(new[] { "T1", "T2", "T3", "T4", "T5", "T6" }, special.Items.Cast<string>());
             Assert.False(startsWith.Enabled);
             Get<RadioButton>("rbGray").PerformClick();
