@@ -260,12 +260,12 @@ namespace Sprachausgabe
         /// </summary>
         private void OnButtonClicked(object sender, EventArgs e)
         {
-            if (sender == (Object)btnClose)
+            if (sender == btnClose)
             {
                 // Close the form.
                 Close();
             }
-            else if (sender == (Object)btnSelect)
+            else if (sender == btnSelect)
             {
                 if (lboxSource.SelectedIndex >= 0)
                 {
@@ -291,7 +291,7 @@ namespace Sprachausgabe
                 btnUp.Enabled = lboxSelected.Items.Count > 1;
                 btnDown.Enabled = lboxSelected.Items.Count > 1;
             }
-            else if (sender == (Object)btnDeselect)
+            else if (sender == btnDeselect)
             {
                 if (lboxSelected.SelectedIndex >= 0)
                 {
@@ -318,7 +318,7 @@ namespace Sprachausgabe
                 btnUp.Enabled = lboxSelected.Items.Count > 1;
                 btnDown.Enabled = lboxSelected.Items.Count > 1;
             }
-            else if (sender == (Object)btnUp)
+            else if (sender == btnUp)
             {
                 if (lboxSelected.SelectedIndex > 0)
                 {
@@ -354,7 +354,7 @@ namespace Sprachausgabe
                     }
                 }
             }
-            else if (sender == (Object)btnDown)
+            else if (sender == btnDown)
             {
                 if (lboxSelected.SelectedIndex >= 0 && lboxSelected.SelectedIndex < (lboxSelected.Items.Count - 1))
                 {
@@ -390,7 +390,7 @@ namespace Sprachausgabe
                     }
                 }
             }
-            else if (sender == (Object)btnSave)
+            else if (sender == btnSave)
             {
                 // Build up the datafiles and save to the working directory.
 
@@ -556,7 +556,7 @@ namespace Sprachausgabe
 
                 MessageBox.Show(Labels.MsgDataSuccessfullySaved);
             }
-            else if (sender == (Object)btnSaveTo)
+            else if (sender == btnSaveTo)
             {
                 if (!IsCopying)
                 {
@@ -596,7 +596,7 @@ namespace Sprachausgabe
                     ShowStatus("");
                 }
             }
-            else if (sender == (Object)btnPlay)
+            else if (sender == btnPlay)
             {
                 if (lboxSelected.Items.Count > 0)
                 {
@@ -657,12 +657,12 @@ namespace Sprachausgabe
                     }
                 }
             }
-            else if (sender == (Object)btnStop)
+            else if (sender == btnStop)
             {
                 // Stop playing
                 myMp3Player.Stop();
             }
-            else if (sender == (Object)btnImport)
+            else if (sender == btnImport)
             {
                 if (ofdSelectSource.ShowDialog() == DialogResult.OK)
                 {
@@ -692,7 +692,7 @@ namespace Sprachausgabe
                 btnUp.Enabled = lboxSelected.Items.Count > 1;
                 btnDown.Enabled = lboxSelected.Items.Count > 1;
             }
-            else if (sender == (Object)btnClearSource)
+            else if (sender == btnClearSource)
             {
                 if (MessageBox.Show(Labels.MsgDeleteFiles, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
@@ -718,7 +718,7 @@ namespace Sprachausgabe
                     btnDown.Enabled = lboxSelected.Items.Count > 1;
                 }
             }
-            else if (sender == (Object)btnShowSourceFolder)
+            else if (sender == btnShowSourceFolder)
             {
                 // Create the default source directory, if it isn't exist.
                 if (!Directory.Exists(SourcePath))
@@ -729,7 +729,7 @@ namespace Sprachausgabe
                 // Show the file manager at the current directory
                 Process.Start("explorer", SourcePath);
             }
-            else if (sender == (Object)btnShowSelectedFolder)
+            else if (sender == btnShowSelectedFolder)
             {
                 // Create the default selected directory, if it isn't exist.
                 if (!Directory.Exists(SelectedPath))
@@ -747,7 +747,7 @@ namespace Sprachausgabe
         /// </summary>
         private void OnButtonLeaved(object sender, EventArgs e)
         {
-            if (sender == (Object)btnSaveTo)
+            if (sender == btnSaveTo)
             {
                 // Change the status text.
                 ShowStatus("");
@@ -759,10 +759,10 @@ namespace Sprachausgabe
         /// </summary>
         private void OnCheckedChanged(object sender, EventArgs e)
         {
-            if ((sender == (Object)rbFloors) ||
-                (sender == (Object)rbSpecialModes) ||
-                (sender == (Object)rbGongs) ||
-                (sender == (Object)rbBackgroundMusic))
+            if ((sender == rbFloors) ||
+                (sender == rbSpecialModes) ||
+                (sender == rbGongs) ||
+                (sender == rbBackgroundMusic))
             {
                 lbFloor.Enabled = rbFloors.Checked;
                 udFloors.Enabled = rbFloors.Checked;
@@ -789,32 +789,32 @@ namespace Sprachausgabe
                 }
                 ChangeVolume();
             }
-            else if ((sender == (Object)rbLisa) ||
-                (sender == (Object)rbLinear) ||
-                (sender == (Object)rbGray) ||
-                (sender == (Object)rbBinary))
+            else if ((sender == rbLisa) ||
+                (sender == rbLinear) ||
+                (sender == rbGray) ||
+                (sender == rbBinary))
             {
                 byte EmptyType = ActivationType;
                 // Set the activation type
                 if (rbLisa.Checked)
                 {
                     // Default activation
-                    ActivationType = (byte)0x01;
+                    ActivationType = 0x01;
                 }
                 else if (rbLinear.Checked)
                 {
                     // Linear
-                    ActivationType = (byte)0x02;
+                    ActivationType = 0x02;
                 }
                 else if (rbGray.Checked)
                 {
                     // Gray code
-                    ActivationType = (byte)0x04;
+                    ActivationType = 0x04;
                 }
                 else if (rbBinary.Checked)
                 {
                     // Binary code
-                    ActivationType = (byte)0x08;
+                    ActivationType = 0x08;
                 }
 
                 if (EmptyType != ActivationType)
@@ -830,11 +830,11 @@ namespace Sprachausgabe
                 // Enable / disable the start points group
                 gbStartsWith.Enabled = (rbGray.Checked || rbBinary.Checked);
             }
-            else if (sender == (Object)chkPlayBgMusic)
+            else if (sender == chkPlayBgMusic)
             {
                 PlayBgMusic = chkPlayBgMusic.Checked;
             }
-            else if (sender == (Object)chkUseForGroup)
+            else if (sender == chkUseForGroup)
             {
                 UseGroup = (byte)(chkUseForGroup.Checked ? 1 : 0);
             }
@@ -845,7 +845,7 @@ namespace Sprachausgabe
         /// </summary>
         private void OnValueChanged(object sender, EventArgs e)
         {
-            if (sender == (Object)tbarVolume)
+            if (sender == tbarVolume)
             {
                 // Set the volume percentual value
                 lbVolumePercent.Text = ((tbarVolume.Value * 100 / tbarVolume.Maximum).ToString()) + "%";
@@ -866,11 +866,11 @@ namespace Sprachausgabe
                     BgMusicVolume = (byte)tbarVolume.Value;
                 }
             }
-            else if (sender == (Object)udFloors)
+            else if (sender == udFloors)
             {
                 FillSelectedListBox(0, ((int)udFloors.Value) - 1);
             }
-            else if (sender == (Object)udFloorAddress)
+            else if (sender == udFloorAddress)
             {
                 FloorAddress = (byte)udFloorAddress.Value;
             }
@@ -881,16 +881,16 @@ namespace Sprachausgabe
         /// </summary>
         private void OnSelectionChanged(object sender, EventArgs e)
         {
-            if (sender == (Object)cbSpecialMode && rbSpecialModes.Checked)
+            if (sender == cbSpecialMode && rbSpecialModes.Checked)
             {
                 // Fill the selected items list
                 FillSelectedListBox(1, cbSpecialMode.SelectedIndex);
             }
-            else if (sender == (Object)cbGong && rbGongs.Checked)
+            else if (sender == cbGong && rbGongs.Checked)
             {
                 FillSelectedListBox(2, cbGong.SelectedIndex);
             }
-            else if (sender == (Object)cbLanguages)
+            else if (sender == cbLanguages)
             {
                 // Set the actual language
                 Labels.LanguageIndex = cbLanguages.SelectedIndex;
@@ -943,7 +943,7 @@ namespace Sprachausgabe
         /// </summary>
         private void OnMouseDoubleClicked(object sender, EventArgs e)
         {
-            if (sender == (Object)lboxSource)
+            if (sender == lboxSource)
             {
                 if (lboxSource.SelectedIndex >= 0)
                 {
@@ -951,7 +951,7 @@ namespace Sprachausgabe
                     myMp3Player.Play();
                 }
             }
-            else if (sender == (Object)lboxSelected)
+            else if (sender == lboxSelected)
             {
                 String fileName = "";
                 if (lboxSelected.SelectedIndex >= 0)
