@@ -330,9 +330,9 @@ namespace Sprachausgabe
 
                     if (rbFloors.Checked)
                     {
-                        ListItem obj = (ListItem)FloorsArray[udFloors.Value == 1 ? 0 : ((int)udFloors.Value) - 1][newitemidx + 1];
-                        FloorsArray[udFloors.Value == 1 ? 0 : ((int)udFloors.Value) - 1].Remove(obj);
-                        FloorsArray[udFloors.Value == 1 ? 0 : ((int)udFloors.Value) - 1].Insert(newitemidx, obj);
+                        ListItem obj = (ListItem)FloorsArray[((int)udFloors.Value) - 1][newitemidx + 1];
+                        FloorsArray[((int)udFloors.Value) - 1].Remove(obj);
+                        FloorsArray[((int)udFloors.Value) - 1].Insert(newitemidx, obj);
                     }
                     else if (rbSpecialModes.Checked)
                     {
