@@ -47,7 +47,7 @@ namespace Sprachausgabe
         /// <summary>
         /// This is the file name of the configuration file.
         /// </summary>
-        private String VolumeFileName = "Setup.bin";
+        private String SetupFileName = "Setup.bin";
 
         /// <summary>
         /// This is the target device name.
@@ -794,7 +794,7 @@ namespace Sprachausgabe
                 (sender == rbGray) ||
                 (sender == rbBinary))
             {
-                byte EmptyType = ActivationType;
+                byte oldActivationType = ActivationType;
                 // Set the activation type
                 if (rbLisa.Checked)
                 {
@@ -817,10 +817,10 @@ namespace Sprachausgabe
                     ActivationType = 0x08;
                 }
 
-                if (EmptyType != ActivationType)
+                if (oldActivationType != ActivationType)
                 {
-                    if ((ActivationType != 1 && EmptyType == 1) ||
-                        (ActivationType == 1 && EmptyType != 1))
+                    if ((ActivationType != 1 && oldActivationType == 1) ||
+                        (ActivationType == 1 && oldActivationType != 1))
                     {
                         // Refill the special modes list
                         FillSpecialModesList();
@@ -1031,16 +1031,16 @@ namespace Sprachausgabe
             {
                 try
                 {
-                    String[] directories = Directory.GetFiles(Path);
+                    String[] fileNames = Directory.GetFiles(Path);
 
-                    for (int i = 0; i < directories.Length; i++)
+                    for (int i = 0; i < fileNames.Length; i++)
                     {
                         try
                         {
-                            if (directories[i].Substring(directories[i].Length - 4).ToLower() == ".mp3")
+                            if (fileNames[i].Substring(fileNames[i].Length - 4).ToLower() == ".mp3")
                             {
-                                SourceArray.Add(new ListItem(Path, directories[i].Replace(Path, "")));
-                                lboxSource.Items.Add(directories[i].Replace(Path, ""));
+                                SourceArray.Add(new ListItem(Path, fileNames[i].Replace(Path, "")));
+                                lboxSource.Items.Add(fileNames[i].Replace(Path, ""));
                             }
                         }
                         catch (System.Exception ex)
@@ -1073,7 +1073,7 @@ namespace Sprachausgabe
         /// </summary>
         private void LoadSetup()
         {
-            String fileName = SelectedPath + VolumeFileName;
+            String fileName = SelectedPath + SetupFileName;
             if (File.Exists(fileName))
             {
                 FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
@@ -1141,7 +1141,7 @@ namespace Sprachausgabe
         /// </summary>
         private void SaveSetup()
         {
-            String fileName = SelectedPath + VolumeFileName;
+            String fileName = SelectedPath + SetupFileName;
 
             if (!Directory.Exists(SelectedPath))
             {
@@ -1327,14 +1327,14 @@ namespace Sprachausgabe
         private void FillGongList()
         {
             // Store the actual index of the gong combobox.
-            int idxSub = cbGong.SelectedIndex;
+            int idxGong = cbGong.SelectedIndex;
 
             cbGong.Items.Clear();
             for (int i = 0; i < Program.NoGongs; i++)
             {
                 cbGong.Items.Add(Labels.GongsNames[i]);
             }
-            cbGong.SelectedIndex = idxSub;
+            cbGong.SelectedIndex = idxGong;
         }
 
         /// <remarks>
